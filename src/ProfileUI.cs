@@ -122,6 +122,7 @@ namespace MassageC
             // nick.
             p.ShowDialog();
             RefreshNicks();
+            SelectUnits();
         }
 
         public void RefreshNicks()

@@ -149,6 +149,7 @@ namespace MassageC
                         }
                         else
                         {
+                            if (SettingsUI.windowsMediaPlayer != null) SettingsUI.windowsMediaPlayer.CurrentItemChange += new _WMPOCXEvents_CurrentItemChangeEventHandler(windowsMediaPlayer_CurrentItemChange);
                             if (SettingsUI.windowsMediaPlayer != null) SettingsUI.windowsMediaPlayer.Ctlcontrols.playItem(SettingsUI.windowsMediaPlayer.currentPlaylist[0]);
                         }
                     }
