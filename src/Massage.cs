@@ -55,16 +55,23 @@ namespace MassageC
             return null;
         }
 
+        /// <summary>
+        /// The other person's panel; with no panel yet, the left one.
+        /// </summary>
+        private ProfileUI Partner(ProfileUI panel)
+        {
+            return panel == leftProfile ? rightProfile : leftProfile;
+        }
+
         private void NextUnit()
         {
             // The left person receives first, then they take turns; a panel with nothing to play
             // is passed over.
-            receiver = receiver == leftProfile ? rightProfile : leftProfile;
+            receiver = Partner(receiver);
             if (receiver.totalWeight == 0)
-                receiver = receiver == leftProfile ? rightProfile : leftProfile;
-            ProfileUI giver = receiver == leftProfile ? rightProfile : leftProfile;
+                receiver = Partner(receiver);
 
-            unitUI.SetUnit(ChooseUnit(receiver), receiver.profile, giver.profile);
+            unitUI.SetUnit(ChooseUnit(receiver), receiver.profile, Partner(receiver).profile);
             // Any key starts the countdown while the player waits, so it takes the keys.
             unitUI.Focus();
         }

@@ -43,6 +43,14 @@ namespace MassageC
             cboType.SelectedIndex = copy.types.IndexOf(type) + 1;
         }
 
+        private void SetTickedRows(UnitRow.State state)
+        {
+            foreach (UnitRow row in units.Controls)
+            {
+                if (row.chbSelected.Checked) row.SetState(state);
+            }
+        }
+
         #region Delegated events
 
         private void cboType_DropDown(object sender, EventArgs e)
@@ -82,18 +90,12 @@ namespace MassageC
 
         private void enableUnits_Click(object sender, EventArgs e)
         {
-            foreach (UnitRow row in units.Controls)
-            {
-                if (row.chbSelected.Checked) row.SetState(UnitRow.State.Minimized);
-            }
+            SetTickedRows(UnitRow.State.Minimized);
         }
 
         private void disableUnits_Click(object sender, EventArgs e)
         {
-            foreach (UnitRow row in units.Controls)
-            {
-                if (row.chbSelected.Checked) row.SetState(UnitRow.State.Disabled);
-            }
+            SetTickedRows(UnitRow.State.Disabled);
         }
 
         private void save_Click(object sender, EventArgs e)
