@@ -153,9 +153,9 @@ namespace MassageC
             string part = "";
             if (array.Length > 0)
             {
-                // A first word ending in a vowel takes "s" ("Rub" is not one, "Massage" gives
-                // "massages"); ending in y becomes "ies" ("Tidy" gives "tidies"); anything else
-                // takes "es" ("Rub" gives "rubes", "Knead" gives "kneades").
+                // A first word ending in a vowel takes "s" ("Massage" gives "massages"); ending in
+                // y becomes "ies" ("Tidy" gives "tidies"); ending in s, x, z, ch or sh takes "es"
+                // ("Press" gives "presses"); anything else takes "s" ("Knead" gives "kneads").
                 if (new System.Text.RegularExpressions.Regex("[euoai]$", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Matches(array[0]).Count > 0)
                 {
                     array[0] = array[0] + "s";
@@ -164,9 +164,13 @@ namespace MassageC
                 {
                     array[0] = new System.Text.RegularExpressions.Regex("[y]$", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Replace(array[0], "ies");
                 }
-                else
+                else if (new System.Text.RegularExpressions.Regex("(s|x|z|ch|sh)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Matches(array[0]).Count > 0)
                 {
                     array[0] = array[0] + "es";
+                }
+                else
+                {
+                    array[0] = array[0] + "s";
                 }
 
                 action = array[0];

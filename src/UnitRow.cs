@@ -293,12 +293,18 @@ namespace MassageC
 
         private void SearchInstruction()
         {
-            // When no instruction matches, the previously shown text stays.
+            // The id of the earlier combination is cleared first, so when no instruction matches
+            // the unit keeps none and the box is emptied.
+            unit.instructionId = 0;
             unit.SearchInstruction();
 
             if (unit.instructionId != 0 && Instructions.texts.ContainsKey(unit.instructionId))
             {
                 txtInstruction.Text = Instructions.texts[unit.instructionId] as string;
+            }
+            else
+            {
+                txtInstruction.Text = "";
             }
         }
     }

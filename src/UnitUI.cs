@@ -91,8 +91,9 @@ namespace MassageC
                     this.Update();
 
                     synthesizer.SpeakAsyncCancelAll();
-                    // The handler removes itself when speech completes, so each spoken title moves
-                    // to Waiting once.
+                    // The handler removes itself when speech completes, and one left by a cancelled
+                    // title is removed here, so each spoken title moves to Waiting once.
+                    synthesizer.SpeakCompleted -= new EventHandler<SpeakCompletedEventArgs>(synthesizer_SpeakCompletedStartWaiting);
                     synthesizer.SpeakCompleted += new EventHandler<SpeakCompletedEventArgs>(synthesizer_SpeakCompletedStartWaiting);
                     synthesizer.SpeakAsync(title.LabelText);
 
@@ -278,6 +279,10 @@ namespace MassageC
         #region Delegated functions
         private void synthesizer_SpeakCompletedStartWaiting(object sender, SpeakCompletedEventArgs e)
         {
+            // A title cut short by Skip or Stop does not lead to Waiting; the handler stays until
+            // Initiating replaces it.
+            if (e.Cancelled) return;
+
             // Removing a new delegate works because delegates compare by target and method.
             synthesizer.SpeakCompleted -= new EventHandler<SpeakCompletedEventArgs>(synthesizer_SpeakCompletedStartWaiting);
             SetState(State.Waiting);
@@ -286,6 +291,9 @@ namespace MassageC
         private void synthesizer_SpeakCompletedPlayMusic(object sender, SpeakCompletedEventArgs e)
         {
             synthesizer.SpeakCompleted -= new EventHandler<SpeakCompletedEventArgs>(synthesizer_SpeakCompletedPlayMusic);
+
+            // Speech cut short by Skip, Stop or the end of the countdown leaves the music paused.
+            if (e.Cancelled) return;
 
             if (SettingsUI.windowsMediaPlayer != null) SettingsUI.windowsMediaPlayer.Ctlcontrols.play();
 

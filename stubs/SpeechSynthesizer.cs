@@ -1,14 +1,18 @@
 // Stand-in for System.Speech.Synthesis, which Mono does not have. It is no speech engine: each
 // prompt is written to standard output as "speak: <text>", and SpeakCompleted follows on the
-// thread that created the synthesizer, as a finished prompt would.
+// thread that created the synthesizer, as a finished prompt would, also for a cancelled prompt.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Threading;
 
 namespace System.Speech.Synthesis
 {
-    public class SpeakCompletedEventArgs : EventArgs
+    public class SpeakCompletedEventArgs : AsyncCompletedEventArgs
     {
+        internal SpeakCompletedEventArgs(bool cancelled) : base(null, cancelled, null)
+        {
+        }
     }
 
     public class SpeechSynthesizer
@@ -16,7 +20,7 @@ namespace System.Speech.Synthesis
         private readonly SynchronizationContext context;
 
         // Prompts spoken and not yet completed; a cancelled prompt leaves the list and completes
-        // with nothing raised.
+        // with Cancelled set.
         private readonly List<object> pending = new List<object>();
 
         public event EventHandler<SpeakCompletedEventArgs> SpeakCompleted;
@@ -37,9 +41,10 @@ namespace System.Speech.Synthesis
             pending.Add(prompt);
             context.Post(delegate
             {
-                if (pending.Remove(prompt) && SpeakCompleted != null)
+                bool cancelled = !pending.Remove(prompt);
+                if (SpeakCompleted != null)
                 {
-                    SpeakCompleted(this, new SpeakCompletedEventArgs());
+                    SpeakCompleted(this, new SpeakCompletedEventArgs(cancelled));
                 }
             }, null);
         }

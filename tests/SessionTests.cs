@@ -145,6 +145,39 @@ namespace MassageC.Tests
         }
 
         [Fact]
+        public void SpeechCutShortBySkipOrStopDoesNotCountAsFinished()
+        {
+            SaveShortProfiles();
+            Open();
+            massage.settingsUI.chbInstructions.Checked = true;
+            massage.settingsUI.chbMusic.Checked = true;
+            SettingsUI.windowsMediaPlayer = new AxWindowsMediaPlayer();
+            SettingsUI.windowsMediaPlayer.URL = "song.mp3";
+
+            // Skip while the instructions are read: the next title comes, and the music never starts.
+            massage.start.PerformClick();
+            Pump(() => massage.unitUI.currentState == UnitUI.State.Waiting);
+            Raise((Control)Field(massage.unitUI, "start"), "OnClick");
+            Raise((Control)Field(massage.unitUI, "skip"), "OnClick");
+            Pump(() => massage.unitUI.currentState == UnitUI.State.Waiting);
+            Assert.Equal("player: open song.mp3", Player());
+
+            // Stop while the title is spoken: the player stays stopped.
+            massage.start.PerformClick();
+            massage.stop.PerformClick();
+            Application.DoEvents();
+            Assert.Equal(UnitUI.State.Stopped, massage.unitUI.currentState);
+            Assert.False(((Control)Field(massage.unitUI, "start")).Enabled);
+
+            // Nonstop, Skip while the title is spoken: the next unit's countdown starts the music.
+            massage.settingsUI.chbNonstop.Checked = true;
+            massage.start.PerformClick();
+            Raise((Control)Field(massage.unitUI, "skip"), "OnClick");
+            Pump(() => Player() == "player: play song.mp3");
+            Assert.Equal("Massage", massage.unitUI.unit.action);
+        }
+
+        [Fact]
         public void WithATypeOnlyEnabledUnitsOfThatTypeArePlayed()
         {
             SaveProfile(3, "Ann", false, "Energize", Unit("Stroke", "Back", "Relax", 1, 60),

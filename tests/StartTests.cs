@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Windows.Forms;
 using MassageC;
 using Xunit;
 
@@ -55,6 +56,24 @@ namespace MassageC.Tests
             unit.part = "Scalp";
             unit.SearchInstruction();
             Assert.Equal(1, unit.instructionId);
+        }
+
+        [Fact]
+        public void ARowWhoseUnitNoInstructionFitsShowsNoneAndKeepsNoId()
+        {
+            new Instructions();
+            Profile profile = new Profile(1);
+            profile.ReadProfile(false);
+            UnitRow row = new UnitRow((Unit)profile.units[0], profile);
+            TextBox instruction = (TextBox)Field(row, "txtInstruction");
+            Assert.Equal(Instructions.texts[1], instruction.Text);
+
+            ComboBox part = (ComboBox)Field(row, "cboPart");
+            part.Text = "Scalp";
+            Raise(part, "OnTextUpdate");
+
+            Assert.Equal("", instruction.Text);
+            Assert.Equal(0, row.unit.instructionId);
         }
     }
 }
