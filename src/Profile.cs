@@ -91,8 +91,6 @@ namespace MassageC
 
 		public bool Equals(Profile profile)
 		{
-			bool equal = true;
-			
 			// The four lists are compared by reference, so two profiles with equal contents but
 			// separately parsed lists count as different; units and typeBoolen are not compared at
 			// all.
@@ -111,7 +109,7 @@ namespace MassageC
 			}
 			
 			
-			return equal;
+			return true;
 
 		}
 

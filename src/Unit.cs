@@ -206,8 +206,7 @@ namespace MassageC
                 }
             }
 
-            string final = nick1 + " " + action + " " + part;
-            return final;
+            return nick1 + " " + action + " " + part;
         }        
     }
 }

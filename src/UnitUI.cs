@@ -217,10 +217,8 @@ namespace MassageC
         /// Example: 3725 s gives 62 min and 1 h, shown as "01: 02: 05". Hours above 99 show more
         /// than two digits.
         /// </summary>
-        private string TimeToString(int value)
+        private string TimeToString(int time)
         {
-            int time = value;
-
             int minutes = time / 60;
 
             int hours = minutes / 60;
