@@ -138,12 +138,12 @@ namespace MassageC
 
             // Unlike the Load handler, this requires the parent to be a Massage with settingsUI
             // set.
-            Massage Parent = (Massage)this.Parent;
+            Massage massage = (Massage)this.Parent;
 
             if (leftHanded)
-                Parent.settingsUI.Nick1 = profile.nick;
+                massage.settingsUI.Nick1 = profile.nick;
             else
-                Parent.settingsUI.Nick2 = profile.nick;
+                massage.settingsUI.Nick2 = profile.nick;
         }
 
         private void ProfileUI_Load(object sender, EventArgs e)

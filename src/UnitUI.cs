@@ -305,7 +305,7 @@ namespace MassageC
         }
         #endregion
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys e)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // Any command key starts the countdown while waiting. The key is still passed on to
             // the base handler.
@@ -314,7 +314,7 @@ namespace MassageC
                 SetState(State.OnTimer);
             }
 
-            return base.ProcessCmdKey(ref msg, e);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
   
