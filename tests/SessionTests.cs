@@ -15,6 +15,15 @@ namespace MassageC.Tests
         }
 
         /// <summary>
+        /// The player that the music chooser makes, with one song.
+        /// </summary>
+        private static void ChooseSong()
+        {
+            SettingsUI.windowsMediaPlayer = new AxWindowsMediaPlayer();
+            SettingsUI.windowsMediaPlayer.URL = "song.mp3";
+        }
+
+        /// <summary>
         /// Hands a key down to the control that has the focus, as the message loop does.
         /// </summary>
         private void PressKey(Keys key)
@@ -97,8 +106,7 @@ namespace MassageC.Tests
             Open();
             massage.settingsUI.chbNonstop.Checked = true;
             massage.settingsUI.chbMusic.Checked = true;
-            SettingsUI.windowsMediaPlayer = new AxWindowsMediaPlayer();
-            SettingsUI.windowsMediaPlayer.URL = "song.mp3";
+            ChooseSong();
 
             massage.start.PerformClick();
             Pump(() => massage.unitUI.currentState == UnitUI.State.OnTimer);
@@ -115,8 +123,7 @@ namespace MassageC.Tests
             SaveShortProfiles();
             Open();
             massage.settingsUI.chbNonstop.Checked = true;
-            SettingsUI.windowsMediaPlayer = new AxWindowsMediaPlayer();
-            SettingsUI.windowsMediaPlayer.URL = "song.mp3";
+            ChooseSong();
 
             massage.start.PerformClick();
             Pump(() => massage.unitUI.currentState == UnitUI.State.OnTimer);
@@ -132,8 +139,7 @@ namespace MassageC.Tests
             massage.settingsUI.chbInstructions.Checked = true;
             massage.settingsUI.chbComments.Checked = true;
             massage.settingsUI.chbMusic.Checked = true;
-            SettingsUI.windowsMediaPlayer = new AxWindowsMediaPlayer();
-            SettingsUI.windowsMediaPlayer.URL = "song.mp3";
+            ChooseSong();
 
             massage.start.PerformClick();
             Pump(() => massage.unitUI.currentState == UnitUI.State.Waiting);
@@ -151,8 +157,7 @@ namespace MassageC.Tests
             Open();
             massage.settingsUI.chbInstructions.Checked = true;
             massage.settingsUI.chbMusic.Checked = true;
-            SettingsUI.windowsMediaPlayer = new AxWindowsMediaPlayer();
-            SettingsUI.windowsMediaPlayer.URL = "song.mp3";
+            ChooseSong();
 
             // Skip while the instructions are read: the next title comes, and the music never starts.
             massage.start.PerformClick();
